@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GrQualityLow : MonoBehaviour {
+    public bool open;
+    public GameObject OffBotton;
+    public GameObject OnBotton;
+
+
+
+    // Update is called once per frame
+    void Update()
+    {
+
+        if (open == true)
+        {
+
+            // Index 0, the first entry in the Quality settings list.
+            QualitySettings.SetQualityLevel(0);
+            OffBotton.SetActive(false);
+            // Swaps which of the two button objects is shown.
+            OnBotton.SetActive(true);
+            open = false;
+        }
+    }
+
+    void OnMouseDown()
+    {
+        open = true;
+    }
+}
