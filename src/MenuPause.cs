@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// Keeps Menu shown and Sticks hidden.
+/// A click shows Menu and hides Sticks once.
 /// </summary>
 public class MenuPause : MonoBehaviour 
 {
@@ -19,9 +19,8 @@ public class MenuPause : MonoBehaviour
     
      void Update ()
     {
-        // This runs every frame while Put is false, and a click sets Put to true so the block
-        // stops running.
-        if (Put == false)
+        // A click sets Put; the block runs once on the next frame and clears it.
+        if (Put == true)
         {
              Debug.Log("I've just been clicked");
              Menu.SetActive(true);

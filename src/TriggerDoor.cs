@@ -7,7 +7,7 @@ public class TriggerDoor : MonoBehaviour {
     public Text Tip;
     public GameObject ActionIcon;
 
-    void OnTriggerEnter(Collider col) {
+    void OnTriggerStay(Collider col) {
         if (col.tag == "Player") {
             ActionIcon.SetActive(true);
             // The open flag keeps doorOpen from replaying; nothing resets it, so the door opens

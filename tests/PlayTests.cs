@@ -33,4 +33,44 @@ public class PlayTests : Host
         Wait(0.1f);
         Assert.False(press.Text);
     }
+
+    [Fact]
+    public void J12_PlayerInsidePressingEOpensTheDoorOnce()
+    {
+        var trigger = Make<TriggerDoor>();
+        var player = Player();
+        trigger.gameObject.SendMessage("OnTriggerEnter", player);
+        trigger.gameObject.SendMessage("OnTriggerStay", player);
+        Assert.True(trigger.ActionIcon.activeSelf);
+        Assert.False(Playing(trigger.Door, "doorOpen"));
+
+        Engine.PressKey(KeyCode.E);
+        trigger.gameObject.SendMessage("OnTriggerStay", player);
+        Assert.True(Playing(trigger.Door, "doorOpen"));
+        Engine.Frame(0.1f);
+        trigger.Door.GetComponent<Animation>().Stop();
+        Engine.PressKey(KeyCode.E);
+        trigger.gameObject.SendMessage("OnTriggerStay", player);
+        Assert.False(Playing(trigger.Door, "doorOpen"));
+
+        trigger.gameObject.SendMessage("OnTriggerExit", player);
+        Assert.False(trigger.ActionIcon.activeSelf);
+    }
+
+    [Fact]
+    public void J10_MenuPauseActsOnlyOnAClick()
+    {
+        var pause = Make<MenuPause>();
+        Engine.Frame(0.1f);
+        pause.Menu.SetActive(false);
+        pause.Sticks.SetActive(true);
+        Engine.Frame(0.1f);
+        Assert.False(pause.Menu.activeSelf);
+        Assert.True(pause.Sticks.activeSelf);
+
+        Click(pause);
+        Assert.True(pause.Menu.activeSelf);
+        Assert.False(pause.Sticks.activeSelf);
+        Assert.False(pause.Put);
+    }
 }
