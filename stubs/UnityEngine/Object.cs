@@ -69,7 +69,7 @@ namespace UnityEngine
         {
             var component = new T { gameObject = this };
             components.Add(component);
-            if (activeSelf)
+            if (this && activeSelf)
                 Engine.Awake(component);
             return component;
         }
@@ -84,10 +84,10 @@ namespace UnityEngine
                     Engine.Awake(component);
         }
 
-        // How the host gives OnMouseDown and the trigger messages; an inactive object gets none.
+        // How the host gives OnMouseDown and the trigger messages; an inactive or destroyed object gets none.
         public void SendMessage(string methodName, object value = null)
         {
-            if (activeSelf)
+            if (this && activeSelf)
                 foreach (var script in components.OfType<MonoBehaviour>().ToArray())
                     Engine.Call(script, methodName, value);
         }
