@@ -8,12 +8,13 @@ public class AddDeath: MonoBehaviour {
 	void Awake()
 	{
 		DontDestroyOnLoad(transform.gameObject);
+		Death = PlayerPrefs.GetInt("DeathCount");
 	}
 	
 	private void OnTriggerEnter(Collider col)
 	{
 		if (col.tag == "Player") {
-			// Death increments before saving, so the first hit stores 1.
+			// Death goes on from the saved count and increments before saving, so the first hit ever stores 1.
 			PlayerPrefs.SetInt("DeathCount", Death += 1);
 			Debug.Log("NewDeathPlus");
 		}

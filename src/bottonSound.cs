@@ -10,7 +10,7 @@ public GameObject Sound;
 		if(open == true) {
         	
         	StartCoroutine("APlay");
-         
+         	open = false;
     	}
 
      }

@@ -49,6 +49,9 @@ public class MenuTests : Host
         Assert.True(button.Sound.activeSelf);
         Wait(0.1f);
         Assert.False(button.Sound.activeSelf);
+        Click(button);
+        Wait(3.9f);
+        Assert.True(button.Sound.activeSelf);
     }
 
     [Fact]

@@ -125,6 +125,9 @@ public class PlayTests : Host
         Engine.Frame(0.1f);
         counter.gameObject.SendMessage("OnTriggerEnter", Player());
         Assert.Equal(2, PlayerPrefs.GetInt("DeathCount"));
+        var nextSession = Make<AddDeath>();
+        nextSession.gameObject.SendMessage("OnTriggerEnter", Player());
+        Assert.Equal(3, PlayerPrefs.GetInt("DeathCount"));
     }
 
     [Fact]
