@@ -13,7 +13,6 @@ public class DoorButtonL012 : MonoBehaviour {
 			Door.GetComponent<Animation>().Play("OffPole");
 			open = false;
 			Perec.GetComponent<Animation>().Play("PerecOn");
-			open = false;
 
 		}		
 	}
