@@ -5,7 +5,7 @@ using Xunit;
 public class LevelTests : Host
 {
     [Fact]
-    public void J2_LevelSelectShowsSavedLevelsAndLoadsTheChosenOne()
+    public void LevelSelectShowsSavedLevelsAndLoadsTheChosenOne()
     {
         PlayerPrefs.SetInt("LevelSave", 2);
         var menu = Make<OpenLevel>();
@@ -28,7 +28,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J3_EndTriggerSavesProgressAndShowsFinalMenu()
+    public void EndTriggerSavesProgressAndShowsFinalMenu()
     {
         var end = Make<UnlockLevel>();
         end.Unlocknextlevel = 3;
@@ -68,7 +68,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J4_RestartButtonLoadsItsScene()
+    public void RestartButtonLoadsItsScene()
     {
         var restart = Make<DeathButton>();
         restart.nextlevel = 2;
@@ -79,7 +79,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J4_FirstNextLevelButtonFadesThenLoads()
+    public void FirstNextLevelButtonFadesThenLoads()
     {
         var next = Make<FirstNextLevelButton>();
         next.nextlevel = 3;
@@ -93,7 +93,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J4_NextLevelButtonShowsDialogFadesAt17AndLoadsAt18()
+    public void NextLevelButtonShowsDialogFadesAt17AndLoadsAt18()
     {
         var next = Make<NextLevelButton>();
         next.nextlevel = 4;
@@ -109,7 +109,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J5_OnlyThePlayerEnteringLoadsNextLevel()
+    public void OnlyThePlayerEnteringLoadsNextLevel()
     {
         var next = Make<NextLevel>();
         next.nextlevel = 6;
@@ -122,7 +122,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J5_RestartTriggerReloadsTheCurrentScene()
+    public void RestartTriggerReloadsTheCurrentScene()
     {
         RestartTrigger trigger = null;
         int built = 0;
@@ -140,7 +140,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J5_AvtoPlayLoadsAt30SecondsAndNotBefore()
+    public void AvtoPlayLoadsAt30SecondsAndNotBefore()
     {
         Make<AvtoPlay>().level = 7;
         Engine.Frame(0);
@@ -151,7 +151,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J6_DialogShowsEachLineThreeSecondsThenLoads()
+    public void DialogShowsEachLineThreeSecondsThenLoads()
     {
         var dialog = Make<Dialog>();
         dialog.nextlevel = 8;
@@ -169,7 +169,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J7_FadeLoadsLoadingOnceTheImageIsOpaque()
+    public void FadeLoadsLoadingOnceTheImageIsOpaque()
     {
         var fade = Make<Fade>();
         fade.Loading = 9;
@@ -185,7 +185,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J7_FadeHidesAt1Point5AndPlayButtonShowsAt3()
+    public void FadeHidesAt1Point5AndPlayButtonShowsAt3()
     {
         var off = Make<OffFade>();
         var play = Make<PlayAfterLoadingButton>();
@@ -199,7 +199,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J14_FinalLevelEndsOnceAllThreeSwitchesAreOn()
+    public void FinalLevelEndsOnceAllThreeSwitchesAreOn()
     {
         var end = Make<EndVideo>();
         var yellow = Make<Pult_molnY>();
@@ -219,7 +219,7 @@ public class LevelTests : Host
     }
 
     [Fact]
-    public void J22_FirstLevelObjectSurvivesLoadsAndALaterCopyDestroysItself()
+    public void FirstLevelObjectSurvivesLoadsAndALaterCopyDestroysItself()
     {
         var first = new GameObject("Level") { tag = "Level1" };
         first.AddComponent<PlayLevel>();

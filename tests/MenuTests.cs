@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : Host
 {
     [Fact]
-    public void J1_MenuCameraPlaysItsClipAndTurnsSparksOn()
+    public void MenuCameraPlaysItsClipAndTurnsSparksOn()
     {
         var camera = Make<MenuCameraPlayAutors>();
         Click(camera);
@@ -13,7 +13,7 @@ public class MenuTests : Host
     }
 
     [Fact]
-    public void J15_QualityClickSetsLevelAndSwapsButtons()
+    public void QualityClickSetsLevelAndSwapsButtons()
     {
         var high = Make<GrQualityHigh>();
         high.OffBotton.SetActive(true);
@@ -24,7 +24,7 @@ public class MenuTests : Host
     }
 
     [Fact]
-    public void J16_MuteAndUnmuteSetListenerVolumeAndSwapIcons()
+    public void MuteAndUnmuteSetListenerVolumeAndSwapIcons()
     {
         var mute = Make<Mutes>();
         mute.On.SetActive(true);
@@ -39,7 +39,7 @@ public class MenuTests : Host
     }
 
     [Fact]
-    public void J16_BottonSoundShowsItsSoundForFourSeconds()
+    public void BottonSoundShowsItsSoundForFourSeconds()
     {
         var button = Make<bottonSound>();
         Engine.Frame(0);
@@ -55,7 +55,7 @@ public class MenuTests : Host
     }
 
     [Fact]
-    public void J17_ClickAndButtonQuit()
+    public void ClickAndButtonQuit()
     {
         int quits = 0;
         Application.quitting += () => quits++;
@@ -67,7 +67,7 @@ public class MenuTests : Host
     }
 
     [Fact]
-    public void J21_SoundBarsLightEvery0Point4SecondsAndReset()
+    public void SoundBarsLightEvery0Point4SecondsAndReset()
     {
         var bars = Make<SliserSound>();
         Engine.Frame(0);

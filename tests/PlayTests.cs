@@ -6,7 +6,7 @@ using Xunit;
 public class PlayTests : Host
 {
     [Fact]
-    public void J11_ClickedDoorPlaysItsClipAndSound()
+    public void ClickedDoorPlaysItsClipAndSound()
     {
         var door = Make<DoorButtonL001>();
         Click(door);
@@ -15,7 +15,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J11_OpenDoorButtonPressOpensAndRemovesTheButton()
+    public void OpenDoorButtonPressOpensAndRemovesTheButton()
     {
         var press = Make<OpenDoorButton>();
         press.sound = new AudioClip();
@@ -37,7 +37,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J12_PlayerInsidePressingEOpensTheDoorOnce()
+    public void PlayerInsidePressingEOpensTheDoorOnce()
     {
         var trigger = Make<TriggerDoor>();
         var player = Player();
@@ -60,7 +60,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J10_MenuPauseActsOnlyOnAClick()
+    public void MenuPauseActsOnlyOnAClick()
     {
         var pause = Make<MenuPause>();
         Engine.Frame(0.1f);
@@ -77,7 +77,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J10_PauseAndPlayButtonsSwapMenuIconsAndSticks()
+    public void PauseAndPlayButtonsSwapMenuIconsAndSticks()
     {
         var pause = Make<PauseButton>();
         var play = Make<PlayButton>();
@@ -103,7 +103,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J8_TrapHidesOffButtonThenShowsDeathMenu()
+    public void TrapHidesOffButtonThenShowsDeathMenu()
     {
         var trap = Make<Death>();
         trap.OffButton.SetActive(true);
@@ -116,7 +116,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J8_DeathCountCountsOnAcrossSceneLoads()
+    public void DeathCountCountsOnAcrossSceneLoads()
     {
         var counter = Make<AddDeath>();
         counter.gameObject.SendMessage("OnTriggerEnter", Player());
@@ -131,7 +131,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J9_AdTriggerShowsTheFirstLoadedAdThenHides()
+    public void AdTriggerShowsTheFirstLoadedAdThenHides()
     {
         Make<AdvertiseService>();
         var ad = Make<HowManyDeath>();
@@ -145,7 +145,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J9_WithNoAdLoadedTheOverlayStillHides()
+    public void WithNoAdLoadedTheOverlayStillHides()
     {
         Appodeal.initialize("key", 0);
         var ad = Make<HowManyDeath>();
@@ -157,7 +157,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J13_SwitchPlaysItsClipTurnsFieldAndLightOffAndSoundOn()
+    public void SwitchPlaysItsClipTurnsFieldAndLightOffAndSoundOn()
     {
         var perec = Make<PerecTrigger2>();
         perec.Pole.SetActive(true);
@@ -169,7 +169,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J18_HologramShownWhileInsideAndTutorialHiddenOnLeaving()
+    public void HologramShownWhileInsideAndTutorialHiddenOnLeaving()
     {
         var hologram = Make<HologramStartL001>();
         var tutorial = Make<Tutorial>();
@@ -184,7 +184,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J18_OpticalHintShowsAiThenAoForTwoSeconds()
+    public void OpticalHintShowsAiThenAoForTwoSeconds()
     {
         var hint = Make<OpticalFlayers>();
         var player = Player();
@@ -203,7 +203,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J19_EnemySitsOnThePlayerAndFollowsIt()
+    public void EnemySitsOnThePlayerAndFollowsIt()
     {
         var enemy = Make<Enemy>();
         enemy.player.transform.position = new Vector3(1, 2, 3);
@@ -215,7 +215,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J20_PropTurns50DegreesASecondAboutY()
+    public void PropTurns50DegreesASecondAboutY()
     {
         var prop = new GameObject("Prop").AddComponent<RotatingLoop>();
         Wait(1);
@@ -224,7 +224,7 @@ public class PlayTests : Host
     }
 
     [Fact]
-    public void J23_AttachedAudioPlaysAndSeeksToTheFrame()
+    public void AttachedAudioPlaysAndSeeksToTheFrame()
     {
         var audio = new AttachedAudio { frameIndex = 48, fps = 24 };
         Fill(audio);
